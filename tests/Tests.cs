@@ -50,15 +50,15 @@ public class Tests {
 
 	[Fact]
 	public void SolvedWordsSaveABeatenHighScoreForTheLeaderboard(){
-		PlayerPrefs.SetInt("highScore", 1);
+		PlayerPrefs.SetInt("highScore", 2);
 		Start(0);
 		Click("AB");
-		Assert.Equal(1, PlayerPrefs.GetInt("highScore"));
-		Click("AB");
 		Assert.Equal(2, PlayerPrefs.GetInt("highScore"));
+		Click("ABAB");
+		Assert.Equal(3, PlayerPrefs.GetInt("highScore"));
 		Program.Click("submitScoreLeaderBoard");
 		Program.Click("showLeaderBoard");
-		Assert.EndsWith("Leaderboard YOUR_LEADERBOARD_ID: 2\nLeaderboards: YOUR_LEADERBOARD_ID 2\n", output.ToString());
+		Assert.EndsWith("Leaderboard YOUR_LEADERBOARD_ID: 3\nLeaderboards: YOUR_LEADERBOARD_ID 3\n", output.ToString());
 	}
 
 	[Fact]
