@@ -23,7 +23,7 @@ public static class Program {
 		foreach(FieldInfo part in typeof(HangmanController).GetFields().Where(f => f.FieldType == typeof(GameObject))){
 			part.SetValue(hangman, new GameObject(part.Name, null, "Part"));
 		}
-		Keybroard keys = new GameObject("Keybroard").AddComponent<Keybroard>();
+		Keyboard keys = new GameObject("Keyboard").AddComponent<Keyboard>();
 		keys.keyboard_English = Layout(keys, "keyboard_English", "");
 		keys.keyboard_Germany = Layout(keys, "keyboard_Germany", "ÄÖÜß");
 		PlayGame play = new GameObject("PlayGame").AddComponent<PlayGame>();
@@ -34,7 +34,7 @@ public static class Program {
 		return new MonoBehaviour[]{hangman, keys, play, services};
 	}
 
-	static GameObject Layout(Keybroard keys, string name, string umlauts){
+	static GameObject Layout(Keyboard keys, string name, string umlauts){
 		GameObject layout = new GameObject(name);
 		foreach(char c in "ABCDEFGHIJKLMNOPQRSTUVWXYZ" + umlauts){
 			string handler = c <= 'Z' ? "key" + c : "key" + "AOUB"["ÄÖÜß".IndexOf(c)] + "_Ger";

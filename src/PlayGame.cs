@@ -20,8 +20,8 @@ public class PlayGame : MonoBehaviour {
 	void newWord(){
 		string[] words = PlayerPrefs.GetInt("languageID") == 1 ? words_Germany : words_English;
 		word = words[new System.Random().Next(words.Length)];
-		Keybroard.keyboard.setKeyboard_Language();
-		Keybroard.keyboard.setAllKeyboardON();
+		Keyboard.keyboard.setKeyboard_Language();
+		Keyboard.keyboard.setAllKeyboardON();
 		HangmanController.Hangman.reset();
 		wordText.text = new string('_', word.Length);
 	}

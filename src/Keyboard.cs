@@ -2,9 +2,9 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-public class Keybroard : MonoBehaviour {
+public class Keyboard : MonoBehaviour {
 
-	public static Keybroard keyboard;
+	public static Keyboard keyboard;
 	
 	public  GameObject AllKeyInput;
 
