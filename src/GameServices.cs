@@ -41,7 +41,7 @@ public class GameServices : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 
 		// Submits the saved highScore pref as a long; a key never saved reads as 0.
-		SA_Singleton<UM_GameServiceManager>.instance.SubmitScore(leaderBoardIDAndroid,(long)PlayerPrefs.GetInt("highScore"));
+		SA_Singleton<UM_GameServiceManager>.instance.SubmitScore(leaderBoardIDAndroid,PlayerPrefs.GetInt("highScore"));
 		
 		yield return new WaitForSeconds (0.5f);
 		
